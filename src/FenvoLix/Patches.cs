@@ -3,7 +3,6 @@
  * the console once that method has run.
  */
 using BepInEx;
-using CUCoreLib.Addon;
 using HarmonyLib;
 
 namespace FenvoLix

@@ -1,0 +1,15 @@
+using FenvoLix;
+using UnityEngine;
+using Xunit;
+
+// The plug-in's registrations and patches are global, and the scene is shared.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace FenvoLix.Tests
+{
+    /// <summary>Does the host's part: loads the plug-in once for the whole run, as BepInEx does.</summary>
+    static class Host
+    {
+        public static readonly Plugin Plugin = new GameObject("BepInEx").AddComponent<Plugin>();
+    }
+}
