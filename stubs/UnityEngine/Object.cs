@@ -94,6 +94,33 @@ namespace UnityEngine
         internal static readonly List<GameObject> objects = new();
         internal static readonly List<Object> pendingDestroy = new();
 
+        /// <summary>
+        /// Host side: runs one frame. Sets Time.deltaTime, runs Start on each behaviour that has not
+        /// started, then Update on each behaviour, then carries out the frame's Destroy calls.
+        /// </summary>
+        public static void RunFrame(float deltaTime)
+        {
+            Time.deltaTime = deltaTime;
+            var behaviours = objects.SelectMany(o => o.components).OfType<MonoBehaviour>().ToList();
+            foreach (var behaviour in behaviours.Where(b => !b.started))
+            {
+                behaviour.started = true;
+                behaviour.Send("Start");
+            }
+            foreach (var behaviour in behaviours)
+                behaviour.Send("Update");
+            foreach (var obj in pendingDestroy)
+            {
+                obj.destroyed = true;
+                if (obj is GameObject gameObject)
+                {
+                    objects.Remove(gameObject);
+                    gameObject.components.ForEach(c => c.destroyed = true);
+                }
+            }
+            pendingDestroy.Clear();
+        }
+
         internal static T FindObjectOfType<T>() =>
             objects.SelectMany(o => o.components).OfType<T>().FirstOrDefault();
     }

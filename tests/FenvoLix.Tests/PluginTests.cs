@@ -1,5 +1,6 @@
 using System.Linq;
 using CUCoreLib.Registries;
+using UnityEngine;
 using Xunit;
 
 namespace FenvoLix.Tests
@@ -37,6 +38,16 @@ namespace FenvoLix.Tests
 
             var ryeHarvest = RecipeRegistry.Recipes.Single(r => r.result.id == "ryebulb");
             Assert.Equal("Rye Plantation", Assert.Single(ryeHarvest.items).quality.name);
+        }
+
+        [Fact]
+        public void The_console_shows_the_load_message_once_it_starts()
+        {
+            _ = Host.Plugin;
+            var console = new GameObject("Console").AddComponent<ConsoleScript>();
+            Scene.RunFrame(0.02f);
+            Object.Destroy(console.gameObject);
+            Assert.Equal(new[] { "Loaded FenvoLix (v1.0.2)" }, console.lines);
         }
     }
 }
