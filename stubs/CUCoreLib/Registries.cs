@@ -15,6 +15,25 @@ namespace CUCoreLib.Registries
         public static IReadOnlyDictionary<string, (CustomItemInfo info, UnityEngine.Sprite sprite)> Items => items;
 
         public static void Register(string id, CustomItemInfo info, UnityEngine.Sprite sprite) => items[id] = (info, sprite);
+
+        /// <summary>
+        /// Host side: spawns the item registered under the id: a new game object with an Item, a
+        /// Container when the info has one, a battery slot when it has battery settings (holding a
+        /// charged battery when SpawnWithBattery), then each spawn component, in order.
+        /// </summary>
+        public static Item Spawn(string id)
+        {
+            var info = items[id].info;
+            var gameObject = new UnityEngine.GameObject(id);
+            var item = gameObject.AddComponent<Item>();
+            if (info.Container != null)
+                gameObject.AddComponent<Container>();
+            if (info.Battery != null)
+                item.battery = new BatterySlot { hasBattery = info.Battery.SpawnWithBattery, hasCharge = info.Battery.SpawnWithBattery };
+            foreach (var type in info.spawnComponents)
+                gameObject.AddComponent(type);
+            return item;
+        }
     }
 
     public static class RecipeRegistry

@@ -1,4 +1,4 @@
-using FenvoLix;
+using CUCoreLib.Registries;
 using UnityEngine;
 using Xunit;
 
@@ -10,6 +10,11 @@ namespace FenvoLix.Tests
     /// <summary>Does the host's part: loads the plug-in once for the whole run, as BepInEx does.</summary>
     static class Host
     {
-        public static readonly Plugin Plugin = new GameObject("BepInEx").AddComponent<Plugin>();
+        public static readonly Plugin Plugin;
+
+        static Host() => Plugin = new GameObject("BepInEx").AddComponent<Plugin>();
+
+        /// <summary>Spawns a registered item, as the game does.</summary>
+        public static Item Spawn(string id) => ItemRegistry.Spawn(id);
     }
 }
