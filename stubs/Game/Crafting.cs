@@ -39,8 +39,8 @@ public sealed class Recipe
 public sealed class RecipeResult
 {
     public string id;
-    public float resultCondition = 1f;
-    public int amount = 1;
+    public float resultCondition;
+    public int amount;
 }
 
 public sealed class RecipeItem
