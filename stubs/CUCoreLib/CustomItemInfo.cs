@@ -34,7 +34,7 @@ namespace CUCoreLib
         public Sprite WornSprite;
         public bool onlyHoldInHands;
         public bool usable;
-        public bool destroyAtZeroCondition = true;
+        public bool destroyAtZeroCondition;
         public List<CraftingQuality> qualities;
 
         /// <summary>The components that a spawned item gets, in the order they were added.</summary>
