@@ -24,10 +24,11 @@ public sealed class JetpackLogicCS : MonoBehaviour
                     data = new object[1] { 0f };
                 float cd = (float)data[0];
                 cd = Mathf.MoveTowards(cd, 0f, Time.deltaTime);
-                // A wet jetpack whose cd reached 0 draws cd between -1 and 0.7; only a draw of 0
-                // or less lets thrust through this frame.
+                // A wet jetpack whose cd reached 0 draws cd between -1 and 0.7; a draw of 0 or
+                // less lets thrust through until cd is back at 0, a draw above 0 holds it off.
                 if (cd == 0f && jetpack.isWet)
                     cd = Random.Range(-1f, 0.7f);
+                data[0] = cd;
                 if (jetpack.condition > 0f && cd <= 0f && jetpack.transform.parent && jetpack.transform.parent.TryGetComponent(out l) && l.body.conscious && !l.body.currentClimbable && Input.GetKey(KeyBinds.GetBind("up")) && !l.body.forceWalk)
                 {
                     // Drains 0.0135 condition per second of thrust, so going from 1 to 0 takes

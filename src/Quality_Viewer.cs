@@ -30,6 +30,6 @@ public sealed class LeadbushPlantationCS : MonoBehaviour
     void Awake()
     {
         item = GetComponent<Item>();
-        var handler = new CraftingQuality("Glowfruit Plantation");
+        var handler = new CraftingQuality("Leadbush Plantation");
     }
 }

@@ -63,6 +63,23 @@ namespace FenvoLix.Tests
         }
 
         [Fact]
+        public void Wet_it_keeps_a_drawn_cooldown_over_the_next_frames()
+        {
+            var jetpack = Host.Spawn("handmadejetpack");
+            var limb = Wear(jetpack);
+            jetpack.isWet = true;
+            // With this seed the first draw is about 0.69 and the next three are below 0.
+            Random.InitState(12);
+
+            for (int frame = 0; frame < 4; frame++)
+                RunFrameHoldingUp(0.1f);
+
+            Assert.Equal(1f, jetpack.condition);
+            Assert.Equal(0f, limb.body.rb.totalForce.y);
+            Remove(jetpack, limb, limb.body);
+        }
+
+        [Fact]
         public void Not_worn_without_the_key_or_at_condition_0_nothing_changes()
         {
             var loose = Host.Spawn("handmadejetpack");
