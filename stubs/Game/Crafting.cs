@@ -45,12 +45,12 @@ public sealed class RecipeResult
 
 public sealed class RecipeItem
 {
-    /// <summary>The value the ingredient was built with; 1 when none was given.</summary>
+    /// <summary>The value the ingredient was built with.</summary>
     public float value { get; }
     public string specificId;
     public CraftingQuality quality;
     public bool destroyItem = true;
     public bool isLiquid;
 
-    public RecipeItem(float value = 1f) => this.value = value;
+    public RecipeItem(float value = 0f) => this.value = value;
 }
