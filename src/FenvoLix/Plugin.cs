@@ -1,10 +1,10 @@
 /*
  * Registers a set of custom items and their crafting recipes with CUCoreLib when BepInEx starts
  * the plugin, and applies the Harmony patches in this assembly. Awake stores the logger and
- * instance, applies the patches, then calls DoStuff. DoStuff runs top to bottom. For each item it
- * builds a CustomItemInfo, registers it with ItemRegistry together with an embedded sprite, and
- * then registers Recipe objects that name the item's ID as result or ingredient. Recipes refer to
- * items only by string ID. The three plantation items link to their harvest recipes through a
+ * instance, applies the patches, then calls RegisterItemsAndRecipes, which runs top to bottom.
+ * For each item it builds a CustomItemInfo, registers it with ItemRegistry together with an
+ * embedded sprite, and then registers Recipe objects that name the item's ID as result or
+ * ingredient. Recipes refer to items only by string ID. The three plantation items link to their harvest recipes through a
  * shared quality name rather than an item ID.
  */
 using System.Collections.Generic;
@@ -57,18 +57,18 @@ namespace FenvoLix
         /// </summary>
         public void Awake()
         {
-            // Assigned first so that code reached from PatchAll or DoStuff onward sees a non-null
-            // static Logger.
+            // Assigned first so that code reached from PatchAll or RegisterItemsAndRecipes onward
+            // sees a non-null static Logger.
             Logger = base.Logger;
             Instance = this;
             // With no arguments, PatchAll scans the calling assembly for Harmony patch classes and
-            // applies them. Because it runs before DoStuff, the patches are active by the time
-            // items and recipes are registered.
+            // applies them. Because it runs before RegisterItemsAndRecipes, the patches are active
+            // by the time items and recipes are registered.
             _harmony.PatchAll();
             Logger.LogInfo($"Plugin {ModName} is loaded!");
             // Runs synchronously inside Awake, so every item and recipe is registered before Awake
             // returns.
-            DoStuff();
+            RegisterItemsAndRecipes();
         }
         
 
@@ -78,7 +78,7 @@ namespace FenvoLix
         /// the recipe that uses it as an ingredient. Calling this again would submit the same IDs a
         /// second time; how the registries handle duplicates is up to CUCoreLib.
         /// </summary>
-        void DoStuff()
+        void RegisterItemsAndRecipes()
         {
             // Each item gets its own ID local (ItemID through ItemID11), which is reused as the
             // recipe result. The registered item and its recipe stay in step as long as the local
@@ -1080,8 +1080,8 @@ namespace FenvoLix
             string ItemID11 = "rivplushie";          
                 
             // The plushie has category utility, usable true, and no container, battery or tool
-            // settings. Its value of 5 is the lowest here, and DoStuff registers no recipe that
-            // produces it.
+            // settings. Its value of 5 is the lowest here, and RegisterItemsAndRecipes registers no
+            // recipe that produces it.
             CustomItemInfo CustomItemInfo11 = new CustomItemInfo()
             {
             category = "utility",
@@ -1094,8 +1094,8 @@ namespace FenvoLix
             
             rec = new Recognition(6),
             };
-            // The last registration. DoStuff returns after this, and this class schedules nothing
-            // further.
+            // The last registration. RegisterItemsAndRecipes returns after this, and this class
+            // schedules nothing further.
             ItemRegistry.Register(ItemID11, CustomItemInfo11, AssetLoader.LoadEmbeddedSprite("Images.rivplushie.png"));
 
 

@@ -27,7 +27,8 @@ namespace FenvoLix.Tests
         public void Recipes_name_their_results_and_ingredients()
         {
             _ = Host.Plugin;
-            // Fourteen: DoStuff builds recipe and recipe1 to recipe13, each with its own result.
+            // Fourteen: RegisterItemsAndRecipes builds recipe and recipe1 to recipe13, each with
+            // its own result.
             Assert.Equal(14, RecipeRegistry.Recipes.Count);
 
             var toolbox = RecipeRegistry.Recipes.Single(r => r.result.id == "upgradedtoolbox");
