@@ -10,7 +10,7 @@ public sealed class RyePlantationCS : MonoBehaviour
     void Awake()
     {
         item = GetComponent<Item>();
-        var handler = new CraftingQuality("Rye Plantation");
+        new CraftingQuality("Rye Plantation");
     }
 }
 
@@ -20,7 +20,7 @@ public sealed class GlowfruitPlantationCS : MonoBehaviour
     void Awake()
     {
         item = GetComponent<Item>();
-        var handler = new CraftingQuality("Glowfruit Plantation");
+        new CraftingQuality("Glowfruit Plantation");
     }
 }
 
@@ -30,6 +30,6 @@ public sealed class LeadbushPlantationCS : MonoBehaviour
     void Awake()
     {
         item = GetComponent<Item>();
-        var handler = new CraftingQuality("Leadbush Plantation");
+        new CraftingQuality("Leadbush Plantation");
     }
 }

@@ -822,8 +822,8 @@ namespace FenvoLix
 			string ItemID8 = "handmadejetpack";
 			
 			// The jetpack is worn on UpTorso in slot back and has a Large battery preset.
-			// SpawnWithBattery is not set, so it keeps its default. (float)0.1 converts a double
-			// literal to the float field. The worn sprite is shifted -0.8 on x and 0 on y.
+			// SpawnWithBattery is not set, so it keeps its default. The worn sprite is shifted -0.8
+			// on x and 0 on y.
 			CustomItemInfo CustomItemInfo8 = new CustomItemInfo()
 			{
 			fullName = "Handmade Jetpack",
@@ -840,7 +840,7 @@ namespace FenvoLix
             wearable = true,
             desiredWearLimb = "UpTorso",
             wearSlotId = "back",
-            wearableArmor = (float)0.1,
+            wearableArmor = 0.1f,
             WornSpriteOffset = new Vector2(-0.8f, 0f),
             WornSprite = AssetLoader.LoadEmbeddedSprite("Images.HandmadeJetpack.png"),
             };
@@ -876,7 +876,7 @@ namespace FenvoLix
             wearable = true,
             desiredWearLimb = "UpTorso",
             wearSlotId = "back",
-            wearableArmor = (float)0.1,
+            wearableArmor = 0.1f,
             WornSpriteOffset = new Vector2(-0.8f, 0f),
             WornSprite = AssetLoader.LoadEmbeddedSprite("Images.UpgradedJetpack.png"),
             };
