@@ -11,8 +11,8 @@ namespace FenvoLix.Tests
         [Fact]
         public void The_plasma_drill_attacks_only_above_condition_0()
         {
-            var beforeAttack = ItemRegistry.Items["plasmadrill"].info.Tool.BeforeAttack;
             var drill = Host.Spawn("plasmadrill");
+            var beforeAttack = ItemRegistry.Items["plasmadrill"].info.Tool.BeforeAttack;
             object state = null;
 
             drill.condition = 0f;
