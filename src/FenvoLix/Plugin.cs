@@ -4,8 +4,8 @@
  * instance, applies the patches, then calls RegisterItemsAndRecipes, which runs top to bottom.
  * For each item it builds a CustomItemInfo, registers it with ItemRegistry together with an
  * embedded sprite, and then registers Recipe objects that name the item's ID as result or
- * ingredient. Recipes refer to items only by string ID. The three plantation items link to their harvest recipes through a
- * shared quality name rather than an item ID.
+ * ingredient. Recipes refer to items only by string ID. The three plantation items link to their
+ * harvest recipes through a shared quality name rather than an item ID.
  */
 using System.Collections.Generic;
 using UnityEngine;
